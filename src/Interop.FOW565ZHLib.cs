@@ -1,5 +1,37 @@
 namespace FOW565ZHLib
 {
+    /// <summary>
+    /// Source (event) interface of the control; the IID is the one the event provider's Init asks
+    /// FindConnectionPoint for. The control raises no events, so it declares no members.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("28C1E77A-AF54-49CC-A807-D8BE76567DA3")]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    public interface _DFOW565ZHEvents
+    {
+    }
+
+    /// <summary>
+    /// .NET event view of _DFOW565ZHEvents, served by _DFOW565ZHEvents_EventProvider.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DFOW565ZHEvents), typeof(_DFOW565ZHEvents_EventProvider))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    public interface _DFOW565ZHEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Coclass interface of the control, so that a caller writes new FOW565ZH() and gets a
+    /// FOW565ZHClass.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("01D2F6A7-F7FC-4F0B-BA0E-1D6BFF5212E2")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(FOW565ZHClass))]
+    public interface FOW565ZH : _DFOW565ZH, _DFOW565ZHEvents_Event
+    {
+    }
+
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed class _DFOW565ZHEvents_SinkHelper : object, _DFOW565ZHEvents
