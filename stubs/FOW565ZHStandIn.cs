@@ -167,6 +167,20 @@ namespace FOW565ZHStub
             return true;
         }
 
+        private bool Load(Dictionary<int, int> table, int dwKey, ref int dwValue)
+        {
+            table.TryGetValue(dwKey, out int value);
+            return Store(value, ref dwValue);
+        }
+
+        private bool Save(Dictionary<int, int> table, int dwKey, int dwValue)
+        {
+            if (!Ready())
+                return false;
+            table[dwKey] = dwValue;
+            return true;
+        }
+
         public bool IsAllow(int dwPrivilege, int dwWhich) => dwPrivilege >= dwWhich ? Ok() : Fail(6);
 
         public bool DeleteEnrollData(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber)
@@ -221,19 +235,9 @@ namespace FOW565ZHStub
             return true;
         }
 
-        public bool GetDeviceInfo(int dwMachineNumber, int dwInfo, ref int dwValue)
-        {
-            deviceInfo.TryGetValue(dwInfo, out int value);
-            return Store(value, ref dwValue);
-        }
+        public bool GetDeviceInfo(int dwMachineNumber, int dwInfo, ref int dwValue) => Load(deviceInfo, dwInfo, ref dwValue);
 
-        public bool SetDeviceInfo(int dwMachineNumber, int dwInfo, int dwValue)
-        {
-            if (!Ready())
-                return false;
-            deviceInfo[dwInfo] = dwValue;
-            return true;
-        }
+        public bool SetDeviceInfo(int dwMachineNumber, int dwInfo, int dwValue) => Save(deviceInfo, dwInfo, dwValue);
 
         public bool SetDeviceTime(int dwMachineNumber)
         {
@@ -424,19 +428,9 @@ namespace FOW565ZHStub
             return Ok();
         }
 
-        public bool GetGroupPassTime(int dwMachineNumber, int dwGroupID, ref int dwPassTimeID)
-        {
-            groupPassTimes.TryGetValue(dwGroupID, out int value);
-            return Store(value, ref dwPassTimeID);
-        }
+        public bool GetGroupPassTime(int dwMachineNumber, int dwGroupID, ref int dwPassTimeID) => Load(groupPassTimes, dwGroupID, ref dwPassTimeID);
 
-        public bool SetGroupPassTime(int dwMachineNumber, int dwGroupID, ref int dwPassTimeID)
-        {
-            if (!Ready())
-                return false;
-            groupPassTimes[dwGroupID] = dwPassTimeID;
-            return true;
-        }
+        public bool SetGroupPassTime(int dwMachineNumber, int dwGroupID, ref int dwPassTimeID) => Save(groupPassTimes, dwGroupID, dwPassTimeID);
 
         public bool GetGroupMatch(int dwMachineNumber, ref int dwGroupMatch) => Store(groupMatch, ref dwGroupMatch);
 
@@ -460,19 +454,9 @@ namespace FOW565ZHStub
             return true;
         }
 
-        public bool GetPassTime(int dwMachineNumber, int dwPassTimeID, ref int dwPassTime)
-        {
-            passTimes.TryGetValue(dwPassTimeID, out int value);
-            return Store(value, ref dwPassTime);
-        }
+        public bool GetPassTime(int dwMachineNumber, int dwPassTimeID, ref int dwPassTime) => Load(passTimes, dwPassTimeID, ref dwPassTime);
 
-        public bool SetPassTime(int dwMachineNumber, int dwPassTimeID, ref int dwPassTime)
-        {
-            if (!Ready())
-                return false;
-            passTimes[dwPassTimeID] = dwPassTime;
-            return true;
-        }
+        public bool SetPassTime(int dwMachineNumber, int dwPassTimeID, ref int dwPassTime) => Save(passTimes, dwPassTimeID, dwPassTime);
 
         public bool GetPowerTime(int dwMachineNumber, ref int dwPowerTime) => Store(powerTime, ref dwPowerTime);
 
