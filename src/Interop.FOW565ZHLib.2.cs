@@ -119,7 +119,7 @@ namespace FOW565ZHLib
         [DispId(0x34), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool GetUserName(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber, [MarshalAs(UnmanagedType.BStr)] ref string dwUserName);
         [DispId(0x35), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        bool SetUserName(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber, [MarshalAs(UnmanagedType.LPWStr)] string dwUserName);
+        bool SetUserName(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber, [MarshalAs(UnmanagedType.BStr)] string dwUserName);
         [DispId(0x36), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool GetCommCode(int dwMachineNumber, ref int apCommCode);
         [DispId(0x37), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]

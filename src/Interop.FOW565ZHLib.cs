@@ -354,8 +354,8 @@ namespace FOW565ZHLib
         public virtual extern bool GetDoorStatus(int dwMachineNumber, ref int dwValue);
 
         /// <summary>
-        /// The name comes back through a BSTR ref while SetUserName sends an LPWStr, so the two
-        /// calls do not marshal the name the same way.
+        /// The name comes back through a BSTR ref, and SetUserName sends it as a BSTR too, as a
+        /// dispatch call passes every string.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(52)]
@@ -363,7 +363,7 @@ namespace FOW565ZHLib
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(53)]
-        public virtual extern bool SetUserName(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string dwUserName);
+        public virtual extern bool SetUserName(int dwMachineNumber, int dwEnrollNumber, int dwBackupNumber, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string dwUserName);
 
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(54)]
