@@ -6,8 +6,8 @@ namespace FOW565ZHLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("28C1E77A-AF54-49CC-A807-D8BE76567DA3")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DFOW565ZHEvents
     {
     }
@@ -16,7 +16,7 @@ namespace FOW565ZHLib
     /// .NET event view of _DFOW565ZHEvents, served by _DFOW565ZHEvents_EventProvider.
     /// </summary>
     [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DFOW565ZHEvents), typeof(_DFOW565ZHEvents_EventProvider))]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface _DFOW565ZHEvents_Event
     {
     }
@@ -32,7 +32,7 @@ namespace FOW565ZHLib
     {
     }
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed class _DFOW565ZHEvents_SinkHelper : object, _DFOW565ZHEvents
     {
@@ -121,8 +121,8 @@ namespace FOW565ZHLib
     /// on the machine.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | global::System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("FOW565ZHLib._DFOW565ZHEvents\0\0")]
     [global::System.Runtime.InteropServices.GuidAttribute("CA7F3FB0-4B97-4363-A442-514AE1C78BDB")]
     public class FOW565ZHClass : _DFOW565ZH, FOW565ZH, _DFOW565ZHEvents_Event

@@ -1,17 +1,14 @@
 namespace FOW565ZHLib
 {
-    using System;
-    using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2 is IDispatch), so every call is resolved at run
+    /// Dispatch-only interface, so every call is resolved at run
     /// time through its DispId, not through a vtable slot. Renumbering a DispId silently sends the
     /// call to a different member of the control.
     /// </summary>
-    [ComImport, Guid("01D2F6A7-F7FC-4F0B-BA0E-1D6BFF5212E2"), TypeLibType((short) 0x1010), InterfaceType((short) 2)]
+    [ComImport, Guid("01D2F6A7-F7FC-4F0B-BA0E-1D6BFF5212E2"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DFOW565ZH
     {
         /// <summary>
