@@ -64,31 +64,11 @@ namespace FOW565ZHLib
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp0 = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            // The sixteen bytes form the IID of the _DFOW565ZHEvents source interface in Guid byte
-            // order, so FindConnectionPoint asks for that exact event interface; changing any byte
-            // makes the lookup miss and the event wiring fails.
-            global::System.Guid tmp1 = new global::System.Guid(new byte[] {
-                        122,
-                        231,
-                        193,
-                        40,
-                        84,
-                        175,
-                        204,
-                        73,
-                        168,
-                        7,
-                        216,
-                        190,
-                        118,
-                        86,
-                        125,
-                        163});
+            // FindConnectionPoint asks for the IID of the _DFOW565ZHEvents source interface.
+            global::System.Guid eventsIid = typeof(_DFOW565ZHEvents).GUID;
             // FindConnectionPoint returns the point through an out parameter; a container that
             // lacks the interface fails here by throwing a COMException, not by returning null.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp1, out tmp0);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp0));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out this.m_ConnectionPoint);
             // The list is created only after the connection point is found, so a failed lookup
             // leaves no half-built sink list behind.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
