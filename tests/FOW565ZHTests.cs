@@ -7,7 +7,7 @@ namespace FOW565ZHLib.Tests
     using Xunit;
 
     // One class, so the tests run one after another on the one terminal that the stand-in holds.
-    public class JobTests
+    public class FOW565ZHTests
     {
         private const int Machine = 1;
 
